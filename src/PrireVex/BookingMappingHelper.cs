@@ -198,7 +198,7 @@ namespace PrireVex
                     // The number of nights is the whole days between start and end, for example
                     // from the 3rd to the 6th gives 3. If arrival and departure fall on the same
                     // day this is 0 and the division below throws.
-                    var numDays = (int)Math.Floor((depart - arrival).TotalDays);
+                    var numDays = (int)Math.Floor((depart.Date - arrival.Date).TotalDays);
                     // The per-night, per-unit price is the stay total divided by nights and then
                     // by units. For example, 300 over 3 nights and 2 units gives 50. A quantity of
                     // 0, which also comes from unparsable units, throws.
