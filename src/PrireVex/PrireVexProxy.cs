@@ -169,6 +169,8 @@ namespace PrireVex
                     httpRequest.KeepAlive = false;
                     httpRequest.Timeout = readTimeout;
                     httpRequest.ReadWriteTimeout = readTimeout;
+                    if (!string.IsNullOrEmpty(proxyServer))
+                        httpRequest.Proxy = new WebProxy(proxyServer, proxyPort);
                     httpRequest.Method = "POST";
                     httpRequest.ContentType = "text/xml; charset=UTF-8";
 
@@ -267,6 +269,8 @@ namespace PrireVex
                 httpRequest.KeepAlive = false;
                 httpRequest.Timeout = readTimeout;
                 httpRequest.ReadWriteTimeout = readTimeout;
+                if (!string.IsNullOrEmpty(proxyServer))
+                    httpRequest.Proxy = new WebProxy(proxyServer, proxyPort);
                 httpRequest.Method = "POST";
                 httpRequest.ContentType = "text/xml; charset=UTF-8";
 
@@ -427,6 +431,8 @@ namespace PrireVex
                 httpRequest.KeepAlive = false;
                 httpRequest.Timeout = readTimeout;
                 httpRequest.ReadWriteTimeout = readTimeout;
+                if (!string.IsNullOrEmpty(proxyServer))
+                    httpRequest.Proxy = new WebProxy(proxyServer, proxyPort);
                 httpRequest.Method = "POST";
                 httpRequest.ContentType = "text/xml; charset=UTF-8";
 

@@ -68,7 +68,8 @@ namespace PrireVex.Tests
         [Fact]
         public void ConfirmBookingStopsTheConfirmedBookingComingBack()
         {
-            var result = proxy.ConfirmBooking(url, "", 0, 10000, "<message>" + Auth + "<bookingConfirmations hotelId=\"H1\"><bookingConfirmation uniqueId=\"BK-1001\"/></bookingConfirmations></message>");
+            // Sent through the stand-in as the proxy, to an address where nothing listens.
+            var result = proxy.ConfirmBooking("http://127.0.0.1:" + FreePort() + "/demo/", "127.0.0.1", new Uri(url).Port, 10000, "<message>" + Auth + "<bookingConfirmations hotelId=\"H1\"><bookingConfirmation uniqueId=\"BK-1001\"/></bookingConfirmations></message>");
 
             Assert.Empty(Failures(result));
             Assert.Equal(new[] { "EL-2002", "BK-0999" }, GetBooking().bookings[0].booking.Select(b => b.id));
