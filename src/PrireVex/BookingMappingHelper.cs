@@ -167,9 +167,9 @@ namespace PrireVex
                     var room = new B2011GetBookingResponse.BookingRoom();
 
                     room.status = b.action;
-                    // Only the first room stay carries the booking id, and it does so even when
-                    // that stay is later skipped for having the empty-GUID rate code.
-                    if (rs == res.RoomStays.First())
+                    // Only the first room that is kept carries the booking id; a stay skipped below
+                    // for having the empty-GUID rate code leaves it to the next one.
+                    if (!rooms.Any())
                     {
                         // Le premier est chargé de la réservation globale
                         room.uniqueId = b.id;
@@ -194,14 +194,14 @@ namespace PrireVex
                     }
                     int q = 0;
                     int.TryParse(rs.RoomTypes.Select(s => s.NumberOfUnits).FirstOrDefault(), out q);
-                    stay.quantity = q;
+                    stay.quantity = q == 0 ? 1 : q;
                     // The number of nights is the whole days between start and end, for example
                     // from the 3rd to the 6th gives 3. If arrival and departure fall on the same
                     // day this is 0 and the division below throws.
                     var numDays = (int)Math.Floor((depart.Date - arrival.Date).TotalDays);
                     // The per-night, per-unit price is the stay total divided by nights and then
-                    // by units. For example, 300 over 3 nights and 2 units gives 50. A quantity of
-                    // 0, which also comes from unparsable units, throws.
+                    // by units. For example, 300 over 3 nights and 2 units gives 50. Missing,
+                    // unparsable or 0 units count as 1.
                     stay.unitPrice = rs.Total.AmountAfterTax / numDays / (decimal)stay.quantity;
 
                     stays.Add(stay);
@@ -248,7 +248,7 @@ namespace PrireVex
                         }
                         // Every room stay with the empty-GUID rate code becomes an extra. Its code
                         // is the room type code and its unit price is the stay total divided by
-                        // the number of units. A stay with 0 or unreadable units divides by zero.
+                        // the number of units. A stay with 0 or unreadable units counts as 1.
                         foreach (Elloha.RoomStaysTypeRoomStay rss in res.RoomStays)
                         {
                             var ratePlanCode = rss.RatePlans.Select(s => s.RatePlanCode).FirstOrDefault();
@@ -262,7 +262,7 @@ namespace PrireVex
                                 extra.pricingType = B2011GetBookingResponse.PricingType.PerStay;
                                 int qty = 0;
                                 int.TryParse(rss.RoomTypes.Select(s => s.NumberOfUnits).FirstOrDefault(), out qty);
-                                extra.quantity = qty;
+                                extra.quantity = qty == 0 ? 1 : qty;
                                 extra.unitPrice = rss.Total.AmountAfterTax / extra.quantity;
                                 extras.Add(extra);
                             }

@@ -22,8 +22,8 @@ namespace PrireVex.Tests
             Assert.Equal(703.20m - 13.20m, booking.totalAmount);
             var room = Assert.Single(booking.rooms);
             Assert.Equal("DBL", room.id);
-            // The two PARK services at 10 each are merged; the stay with the empty-GUID rate plan is 60 over 4 units.
-            Assert.Equal(new[] { ("PARK", 3, 10m), ("BRK", 4, 15m) }, room.extras.Select(e => (e.extraCode, e.quantity, e.unitPrice)));
+            // The two PARK services at 10 each are merged; the stay with the empty-GUID rate plan gives no units, so 1 at 60.
+            Assert.Equal(new[] { ("PARK", 3, 10m), ("BRK", 1, 60m) }, room.extras.Select(e => (e.extraCode, e.quantity, e.unitPrice)));
         }
 
         [Fact]
