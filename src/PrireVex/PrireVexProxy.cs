@@ -99,7 +99,6 @@ namespace PrireVex
                 BaseInvCountType inventory = null;
                 int? inventoryQuantity = null;
                 DateTime? inventoryDate = null;
-                string invCode = null;
 
                 var responseCount = 0;
 
@@ -143,7 +142,6 @@ namespace PrireVex
                         // These values remember the day just handled so the next day can be
                         // compared with it. They are updated for every day, whether it extended a
                         // run or started one.
-                        invCode = invCode_.id;
                         inventoryQuantity = availability.quantity;
                         inventoryDate = DateTime.ParseExact(availability.date, "yyyy-MM-dd", Thread.CurrentThread.CurrentCulture);
                     }
@@ -452,7 +450,6 @@ namespace PrireVex
 
                     var warnings = new List<B2011UpdateInventoryResponse.messageWarning>();
                     var failures = new List<B2011UpdateInventoryResponse.messageFailure>();
-                    var bookings = new List<B2011GetBookingResponse.Booking>();
 
                     // Here a response without Items is accepted and yields empty warning and
                     // failure lists.
