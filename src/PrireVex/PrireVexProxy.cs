@@ -106,18 +106,18 @@ namespace PrireVex
                 var failures = new List<B2011UpdateInventoryResponse.messageFailure>();
 
                 //raggruppo i dati per invcode, quantità, e data
-                foreach (var invCode_ in request.inventoryUpdate.room.OrderBy(r => r.id))
+                foreach (var room in request.inventoryUpdate.room.OrderBy(r => r.id))
                 {
                     // The date strings are in yyyy-MM-dd form, so ordering them as text gives
                     // chronological order, which the next-day test below depends on.
-                    foreach (var availability in invCode_.inventory.OrderBy(i => i.date))
+                    foreach (var availability in room.inventory.OrderBy(i => i.date))
                     {
                         // A run is extended only when the room matches, the quantity matches and
                         // this date is exactly one day after the previous one. For example, room A
                         // with 3 on the 1st, 2nd and 3rd and 2 on the 4th gives two entries:
                         // 1st–3rd with count 3 and 4th–4th with count 2. A gap of one day also
                         // starts a new entry.
-                        if (inventory != null && inventory.StatusApplicationControl.InvCode == invCode_.id && inventoryQuantity.HasValue && inventoryQuantity.Value == availability.quantity && inventoryDate.HasValue && inventoryDate.Value.AddDays(1) == DateTime.ParseExact(availability.date, "yyyy-MM-dd", Thread.CurrentThread.CurrentCulture))
+                        if (inventory != null && inventory.StatusApplicationControl.InvCode == room.id && inventoryQuantity.HasValue && inventoryQuantity.Value == availability.quantity && inventoryDate.HasValue && inventoryDate.Value.AddDays(1) == DateTime.ParseExact(availability.date, "yyyy-MM-dd", Thread.CurrentThread.CurrentCulture))
                             inventory.StatusApplicationControl.End = availability.date;
                         else
                         {
@@ -133,7 +133,7 @@ namespace PrireVex
                             inventory.StatusApplicationControl = new StatusApplicationControlType();
                             inventory.StatusApplicationControl.Start = availability.date;
                             inventory.StatusApplicationControl.End = availability.date;
-                            inventory.StatusApplicationControl.InvCode = invCode_.id;
+                            inventory.StatusApplicationControl.InvCode = room.id;
                             // Each entry carries a single count, sent as text with the Allocation
                             // action.
                             inventory.InvCounts = new BaseInvCountTypeInvCount[] { new BaseInvCountTypeInvCount { Count = availability.quantity.ToString(), CountType = "14", ActionType = BaseInvCountTypeInvCountActionType.Allocation, ActionTypeSpecified = true } };
