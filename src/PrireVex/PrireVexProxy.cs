@@ -272,15 +272,15 @@ namespace PrireVex
                 httpRequest.Method = "POST";
                 httpRequest.ContentType = "text/xml; charset=UTF-8";
 
-                var request2 = new OTA_ReadRQ();
-                request2.Version = "2012B";
-                request2.EchoToken = Guid.NewGuid().ToString();
-                request2.Target = url.Contains("demo") ? OTA_HotelResNotifRQTarget.Test : OTA_HotelResNotifRQTarget.Production;
-                request2.TargetSpecified = true;
-                request2.TimeStamp = DateTime.Now;
-                request2.TimeStampSpecified = true;
-                request2.POS = new SourceType[] { new SourceType { RequestorID = new SourceTypeRequestorID { ID = request.authentication.login, MessagePassword = request.authentication.password, ID_Context = PMS_NAME } } };
-                request2.ReadRequests = new OTA_ReadRQReadRequests();
+                var requestEx = new OTA_ReadRQ();
+                requestEx.Version = "2012B";
+                requestEx.EchoToken = Guid.NewGuid().ToString();
+                requestEx.Target = url.Contains("demo") ? OTA_HotelResNotifRQTarget.Test : OTA_HotelResNotifRQTarget.Production;
+                requestEx.TargetSpecified = true;
+                requestEx.TimeStamp = DateTime.Now;
+                requestEx.TimeStampSpecified = true;
+                requestEx.POS = new SourceType[] { new SourceType { RequestorID = new SourceTypeRequestorID { ID = request.authentication.login, MessagePassword = request.authentication.password, ID_Context = PMS_NAME } } };
+                requestEx.ReadRequests = new OTA_ReadRQReadRequests();
 
                 var hotelReadRequest = new OTA_ReadRQReadRequestsHotelReadRequest();
                 hotelReadRequest.HotelCode = request.bookings.hotelId;
@@ -288,11 +288,11 @@ namespace PrireVex
                 // ones stop being returned depends on ConfirmBooking.
                 hotelReadRequest.SelectionCriteria = new OTA_ReadRQReadRequestsHotelReadRequestSelectionCriteria { SelectionType = OTA_ReadRQReadRequestsHotelReadRequestSelectionCriteriaSelectionType.Undelivered, SelectionTypeSpecified = true };
 
-                request2.ReadRequests.Items = new object[] { hotelReadRequest };
+                requestEx.ReadRequests.Items = new object[] { hotelReadRequest };
 
                 var serializer2 = new System.Xml.Serialization.XmlSerializer(typeof(Elloha.OTA_ReadRQ));
                 using (var stream = httpRequest.GetRequestStream())
-                    serializer2.Serialize(stream, request2);
+                    serializer2.Serialize(stream, requestEx);
 
                 //ricezione risposta
                 var httpResponse = httpRequest.GetResponse() as HttpWebResponse;
