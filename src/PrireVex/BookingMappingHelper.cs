@@ -202,7 +202,7 @@ namespace PrireVex
                     // The per-night, per-unit price is the stay total divided by nights and then
                     // by units. For example, 300 over 3 nights and 2 units gives 50. Missing,
                     // unparsable or 0 units count as 1.
-                    stay.unitPrice = rs.Total.AmountAfterTax / numDays / (decimal)stay.quantity;
+                    stay.unitPrice = rs.Total.AmountAfterTax / numDays / stay.quantity;
 
                     stays.Add(stay);
                     room.stays = stays.ToArray();
@@ -227,7 +227,7 @@ namespace PrireVex
                                     {
                                         serviceQty = 1;
                                     }
-                                    decimal unitPrice = service.Price[0].Total.AmountAfterTax / (decimal)serviceQty;
+                                    decimal unitPrice = service.Price[0].Total.AmountAfterTax / serviceQty;
                                     // Services with the same ID and the same unit price are merged
                                     // into one extra, and their quantities are added together.
                                     var extra = extras.Where(s => s.extraCode == service.ID && s.unitPrice == unitPrice).FirstOrDefault();

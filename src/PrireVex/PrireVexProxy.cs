@@ -404,7 +404,7 @@ namespace PrireVex
                 // A missing bookingConfirmation list is reported as a "PROXY" failure through the
                 // catch below instead of sending an empty notification.
                 if (request.bookingConfirmations.bookingConfirmation == null)
-                    throw new Exception(string.Format("No bookingConfirmation found."));
+                    throw new Exception("No bookingConfirmation found.");
 
                 //raggruppo dati dal portale aggiornato al provider di Elloha per riconsegnare le prenotazioni
                 var reservations = new List<HotelReservationsTypeHotelReservation>();
